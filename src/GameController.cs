@@ -1,0 +1,73 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class GameController : MonoBehaviour
+{
+    private static GameController _gc;
+    public GameObject playerObject;
+    public int currentLevel;
+
+    public bool IsDead { get; set; }
+
+    /// <summary>
+    /// Creates a controller on first use. AddComponent runs Awake immediately, which sets _gc, so
+    /// the value returned is the new controller.
+    /// </summary>
+    public static GameController gc
+    {
+        get
+        {
+            if (_gc == null)
+            {
+                GameObject controller = new GameObject("GameController");
+                controller.AddComponent<GameController>();
+            }
+            return _gc;
+        }
+    }
+
+    void Awake()
+    {
+        // Every Awake overwrites _gc, so the most recently woken controller is the one returned.
+        _gc = this;
+        // playerObject must be assigned before Awake, since the player is instantiated here.
+        InitGame();
+        // Keeps the controller and its state across the LoadScene calls below.
+        DontDestroyOnLoad(this.transform.gameObject);
+    }
+
+
+    void InitGame()
+    {
+        Instantiate(playerObject);
+    }
+    
+    IEnumerator PauseBeforeLevelStart(float waitTime)
+    {
+        yield return new WaitForSeconds(waitTime);
+    }
+    public void LoadScene0()
+    {
+        SceneManager.LoadScene("level0");
+    }
+
+    public void loadWin()
+    {
+        SceneManager.LoadScene("winPage");
+    }
+    public void LoadLose()
+    {
+        SceneManager.LoadScene("losePage");
+    }
+
+    private void OnEnable()
+    {
+    }
+
+    private void OnDisable()
+    {
+    }
+}
