@@ -32,6 +32,32 @@ public class EnemySpawnPool : MonoBehaviour
         myVocab = new Vocabulary();
     }
 
+    private void OnEnable()
+    {
+        DelegateDelivery.EnemySpawnedEvent += SpawnEnemy;
+    }
+
+    private void OnDisable()
+    {
+        DelegateDelivery.EnemySpawnedEvent -= SpawnEnemy;
+    }
+
+    /// <summary>
+    /// Takes a pooled enemy and puts it, active, at the broadcast spawn point. Nothing is placed
+    /// when the pool gives null.
+    /// </summary>
+    public void SpawnEnemy(Transform place, float timeRate)
+    {
+        GameObject enemy = GetPooledObject();
+        if (enemy == null)
+        {
+            return;
+        }
+        enemy.transform.position = place.position;
+        enemy.transform.rotation = place.rotation;
+        enemy.SetActive(true);
+    }
+
     void Update()
     {
         // The comparison runs only when the player has typed something, so an empty or null word
