@@ -24,7 +24,6 @@ namespace UnityEngine {
                     }
                 }
             }
-            copy.name = original.name + "(Clone)";
             Engine.Sync(copy);
             return copy;
         }
