@@ -24,6 +24,8 @@ public class Enemy : MonoBehaviour
     {
         // Subscribed only while enabled, so inactive pooled enemies ignore word checks.
         DelegateDelivery.WordValidationCheckEvent += CheckWord;
+        // Each time the enemy enters the field, its spelling starts again from the first letter.
+        currNode = myWord.headNode;
     }
     private void OnDisable()
     {
@@ -89,7 +91,8 @@ public class Enemy : MonoBehaviour
 
     /// <summary>
     /// Typed characters must match the nodes in order. A mismatch sends currNode back to the head
-    /// and stops. A partial match keeps currNode advanced, so the next call continues from there.
+    /// and stops. A partial match keeps currNode advanced, so the next call continues from there
+    /// while the enemy stays on the field.
     /// </summary>
     private void CheckWord(string word)
     {

@@ -34,6 +34,28 @@ public class LevelTests
     }
 
     [Fact]
+    public void A_pooled_enemy_placed_again_after_being_typed_out_is_defeated_by_its_kana_at_once()
+    {
+        Level.Start();
+        EnemySpawnPool pool = Level.Find<EnemySpawnPool>();
+        pool.poolCapacity = 1;
+        pool.KanaPractice();
+        Enemy enemy = pool.transform.GetChild(pool.transform.childCount - 1).GetComponent<Enemy>();
+        enemy.myWord = new InitializedAlphabet().jAlphabet[(int)KanaIndex.KU];
+        DelegateDelivery.EventInfo place = new DelegateDelivery.EventInfo { transform = Level.Find<EnemySpawnManager>()._spawnFrom[0] };
+        DelegateDelivery.BroadcastUIEvent(EventType.ENEMY_SPAWNED_EVENT, place);
+        Engine.Frame();
+        Program.Enter("ku");
+        Assert.False(enemy.gameObject.activeSelf);
+
+        DelegateDelivery.BroadcastUIEvent(EventType.ENEMY_SPAWNED_EVENT, place);
+        Assert.True(enemy.gameObject.activeSelf);
+        Program.Enter("ku");
+
+        Assert.False(enemy.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void A_blank_entry_is_cleared_and_not_broadcast()
     {
         Level.Start();
