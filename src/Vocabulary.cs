@@ -125,12 +125,14 @@ public class Vocabulary {
     }
 
     /// <summary>
-    /// Marks a word's letters as katakana by changing the KanaLetter objects in place. Nothing is
-    /// copied, so anything else holding the same objects sees the change.
+    /// Marks a word's letters as katakana by putting a katakana copy of each letter in its place,
+    /// so other words holding the same KanaLetter objects keep their hiragana.
     /// </summary>
     public void DisplayKatakana(Queue<KanaLetter> myWord) {
-        foreach (var kLetter in myWord) {
-            kLetter.isHiragana = false;
+        for (int i = myWord.Count; i > 0; i--) {
+            var kLetter = myWord.Dequeue();
+            myWord.Enqueue(new KanaLetter { headNode = kLetter.headNode, tailNode = kLetter.tailNode,
+                hiraSprite = kLetter.hiraSprite, kataSprite = kLetter.kataSprite, word = kLetter.word, isHiragana = false });
         }
     }
     

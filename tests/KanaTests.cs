@@ -49,15 +49,13 @@ public class KanaTests
     }
 
     [Fact]
-    public void Katakana_words_switch_the_letters_they_share_with_other_words()
+    public void Katakana_words_leave_the_letters_they_share_with_other_words_in_hiragana()
     {
         Dictionary<string, Vocabulary.VocabularyWord> words = new Vocabulary().myVocabulary;
 
         Assert.All(words["orange"].Word.Concat(words["pink"].Word), k => Assert.False(k.isHiragana));
-        // gold shares n with them and rainbow shares ji; yellow shares none of their letters.
-        Assert.False(words["gold"].Word.ElementAt(1).isHiragana);
-        Assert.False(words["rainbow"].Word.ElementAt(1).isHiragana);
-        Assert.All(words["yellow"].Word, k => Assert.True(k.isHiragana));
+        // gold shares n with them and rainbow shares ji.
+        Assert.All(words["gold"].Word.Concat(words["rainbow"].Word), k => Assert.True(k.isHiragana));
     }
 
     [Fact]
