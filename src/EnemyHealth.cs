@@ -18,11 +18,11 @@ public class EnemyHealth : MonoBehaviour
     public Color white = new Color(1, 1, 1, 1);
     public Sumi sumi;
     public enum enemyStatus{ATTACKING, FLEEING, DEAD};
-    void Start()
+    void OnEnable()
     {
         curHealth = maxHealth;
-        // Start runs once per object, so a pooled enemy that is reactivated keeps its old health
-        // and status.
+        // Runs each time the enemy enters the field, so a pooled enemy handed out again starts
+        // with full health and attacking.
         myStatus = enemyStatus.ATTACKING;
     }
 

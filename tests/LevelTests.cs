@@ -173,6 +173,14 @@ public class LevelTests
 
         Assert.False(ka.gameObject.activeSelf);
         Assert.Equal("", sumi.GetPlayerWord());
+
+        // The pool hands the same enemy out again: it attacks, and takes three hits once more.
+        ka.gameObject.SetActive(true);
+        Assert.Equal(EnemyHealth.enemyStatus.ATTACKING, ka.myStatus);
+        ka.myStatus = EnemyHealth.enemyStatus.FLEEING;
+        ka.TakeDamage();
+        ka.TakeDamage();
+        Assert.True(ka.gameObject.activeSelf);
     }
 
     [Fact]
