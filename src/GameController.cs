@@ -33,7 +33,8 @@ public class GameController : MonoBehaviour
     {
         // Every Awake overwrites _gc, so the most recently woken controller is the one returned.
         _gc = this;
-        // playerObject must be assigned before Awake, since the player is instantiated here.
+        // The player is instantiated here when playerObject is assigned before Awake; a controller
+        // made by gc has none and spawns no player.
         InitGame();
         // Keeps the controller and its state across the LoadScene calls below.
         DontDestroyOnLoad(this.transform.gameObject);
@@ -42,7 +43,10 @@ public class GameController : MonoBehaviour
 
     void InitGame()
     {
-        Instantiate(playerObject);
+        if (playerObject != null)
+        {
+            Instantiate(playerObject);
+        }
     }
     
     IEnumerator PauseBeforeLevelStart(float waitTime)

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -73,6 +74,15 @@ public class SpawnTests
         later.AddComponent<GameController>().playerObject = controller.playerObject;
         later.SetActive(true);
         Assert.Same(later.GetComponent<GameController>(), GameController.gc);
+
+        // With no controller yet, as when the game starts, gc makes one that also stays across
+        // scene loads.
+        Engine.Reset("level0");
+        typeof(GameController).GetField("_gc", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        GameController made = GameController.gc;
+        made.LoadLose();
+        Engine.Frame();
+        Assert.Same(made, Level.Find<GameController>());
     }
 
     [Fact]
