@@ -247,7 +247,9 @@ public class GameCharacter : MonoBehaviour {
         if (!this.gameObject.activeInHierarchy) { return; }
 
         Face(facingDirection);        
-        // Needs a Collider2D on this object, as in Disable.
+        // Undoes Disable: Update runs again and the death hook is back. Needs a Collider2D on this
+        // object, as in Disable.
+        this.enabled = true;
         this.gameObject.GetComponent<Collider2D>().enabled = true;
         this.transform.position = spawnPoint.position;
     }

@@ -80,16 +80,17 @@ public class GameCharacterTests
     }
 
     [Fact]
-    public void RespawnAt_moves_an_active_character_and_enables_its_collider()
+    public void RespawnAt_moves_a_disabled_active_character_and_enables_it_and_its_collider()
     {
         GameCharacter character = Character(true);
         Transform spawnPoint = new GameObject("SpawnPoint") { transform = { position = new Vector3(2, 3, 0) } }.transform;
         Collider2D collider = character.GetComponent<Collider2D>();
-        collider.enabled = false;
+        character.Disable();
 
         character.RespawnAt(spawnPoint, GameCharacter.FacingDirections.Left);
 
         Assert.Equal(spawnPoint.position, character.transform.position);
+        Assert.True(character.enabled);
         Assert.True(collider.enabled);
         Assert.False(character.IsFacingRight);
 
