@@ -271,11 +271,11 @@ public class GameCharacter : MonoBehaviour {
             return;
         }
 
-        // The sprite is flipped here only when both model options are off and the call is forced.
-        // On every other path past the checks, only IsFacingRight toggles.
-        if (!FlipModelOnDirectionChange &&
-            !RotateModelOnDirectionChange &&
-            IgnoreFlipOnDirectionChange &&
+        // The sprite is flipped when flipping the model is on, or when the call is forced with
+        // both model options off. With only rotation on, only IsFacingRight toggles.
+        if ((FlipModelOnDirectionChange ||
+            (!RotateModelOnDirectionChange &&
+            IgnoreFlipOnDirectionChange)) &&
             _spriteRenderer != null) {
             _spriteRenderer.flipX = !_spriteRenderer.flipX;            
         }

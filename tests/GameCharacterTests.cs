@@ -45,14 +45,14 @@ public class GameCharacterTests
     }
 
     [Fact]
-    public void Flip_turns_the_sprite_only_when_forced_with_both_model_options_off()
+    public void Flip_turns_the_sprite_with_model_flipping_on_or_when_forced_with_both_model_options_off()
     {
         GameCharacter character = Character(true);
         SpriteRenderer sprite = character.GetComponent<SpriteRenderer>();
 
         character.Flip();
         Assert.False(character.IsFacingRight);
-        Assert.False(sprite.flipX);
+        Assert.True(sprite.flipX);
 
         character.FlipModelOnDirectionChange = false;
         character.Flip();
@@ -60,11 +60,16 @@ public class GameCharacterTests
 
         character.Flip(true);
         Assert.True(character.IsFacingRight);
-        Assert.True(sprite.flipX);
+        Assert.False(sprite.flipX);
+
+        character.RotateModelOnDirectionChange = true;
+        character.Flip();
+        Assert.False(character.IsFacingRight);
+        Assert.False(sprite.flipX);
 
         character.CanFlip = false;
         character.Flip(true);
-        Assert.True(character.IsFacingRight);
+        Assert.False(character.IsFacingRight);
     }
 
     [Fact]
