@@ -26,8 +26,8 @@ public class EnemySpawnManager : MonoBehaviour {
         spawnable[index] = true;
         for (int i = 0; i < spawnable.Length; i++) {
             if (spawnable[i]) {
-                DelegateDelivery.BroadcastUIEvent(EventType.ENEMY_SPAWNED_EVENT, new DelegateDelivery.EventInfo { transform = _spawnFrom[index], timeRate = .5f });
-                spawnable[index] = false;
+                DelegateDelivery.BroadcastUIEvent(EventType.ENEMY_SPAWNED_EVENT, new DelegateDelivery.EventInfo { transform = _spawnFrom[i], timeRate = .5f });
+                spawnable[i] = false;
             }
         }
         StartCoroutine(WaitWhileObjectForms(7f));
