@@ -59,6 +59,7 @@ public class KanaLetter{
     public void AddSorted(char kana) {
         if (headNode == null) {
             headNode = new CharacterNode(kana);
+            tailNode = headNode;
             return;
         }
         // The comparison is strict, so a letter equal to the head goes after it.
@@ -67,6 +68,10 @@ public class KanaLetter{
             return;
         }
         headNode.AddSorted(kana);
+        // A letter that went in after the tail is the new tail.
+        if (tailNode.next != null) {
+            tailNode = tailNode.next;
+        }
     }
     public void AddToBeginning(char kana) {
         if (headNode == null) {
