@@ -24,12 +24,12 @@ public class EnglishWordTracker : MonoBehaviour
 
     private void WordCompare()
     {
-        foreach(GameObject eyhim in enemies)
+        foreach(GameObject enemy in enemies)
         {
             // string.Equals compares ordinally and case-sensitively. Enemies inactive in the
             // hierarchy are skipped before their component is read.
-            if(eyhim.activeInHierarchy && string.Equals(sumi.GetPlayerWord(), (eyhim.GetComponent<Enemy>()).myWord.GetWord())) {
-                Debug.Log("______________________MATCHES  :" + eyhim.GetComponent<Enemy>().myWord.GetWord());
+            if(enemy.activeInHierarchy && string.Equals(sumi.GetPlayerWord(), enemy.GetComponent<Enemy>().myWord.GetWord())) {
+                Debug.Log("______________________MATCHES  :" + enemy.GetComponent<Enemy>().myWord.GetWord());
             }
         
         }
