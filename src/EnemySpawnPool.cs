@@ -79,9 +79,9 @@ public class EnemySpawnPool : MonoBehaviour
     private void EnemyCount()
     {
         int enemyCount = 0;
-        foreach(var Letter in enemiesInPool)
+        foreach(var enemy in enemiesInPool)
         {
-            if(Letter.activeInHierarchy)
+            if(enemy.activeInHierarchy)
             {
                 enemyCount++;
             }
