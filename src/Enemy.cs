@@ -136,7 +136,6 @@ public class Enemy : MonoBehaviour
     {
         if(other.gameObject.GetComponent<Sumi>() != null)
         {
-            other.gameObject.GetComponent<SpriteRenderer>();
             // Any contact with the player removes this enemy.
             this.gameObject.SetActive(false);
         }
